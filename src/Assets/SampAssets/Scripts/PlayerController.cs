@@ -1,0 +1,62 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class PlayerController : MonoBehaviour
+{
+	 public Transform Player;
+	 public Slider score;
+	 public GameObject winner;
+	 public int playerNumber;
+
+	 private float HorMove;
+	 private float VerMove;
+	 private Animator anim;
+
+	 public GameObject restart;
+
+	 // Use this for initialization
+	void Start ()
+	{
+		anim = GetComponent<Animator>();
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		HorMove = Input.GetAxis("Horizontal" + playerNumber);
+		VerMove = Input.GetAxis("Vertical" + playerNumber);
+
+		if (HorMove > 0 && GenerateDirection.dir == "Right" && GenerateDirection.isOverlapped)
+		{
+			UpdateScore();
+			anim.SetTrigger("right");
+		}
+		if (HorMove < 0 && GenerateDirection.dir == "Left" && GenerateDirection.isOverlapped)
+		{
+			UpdateScore();
+			anim.SetTrigger("left");
+		}
+		if (VerMove > 0 && GenerateDirection.dir == "Up" && GenerateDirection.isOverlapped)
+		{
+			UpdateScore();
+			anim.SetTrigger("middle");
+		}
+
+	}
+
+	private void UpdateScore()
+	{
+		GenerateDirection.woosh[0].Play();
+		Destroy(GenerateDirection.obj.gameObject);
+		score.value += 5;
+		if (score.value >= 100)
+		{
+			GenerateDirection.woosh[1].Play();
+			Time.timeScale = 0;
+			restart.SetActive(true);
+			
+			winner.SetActive(true);
+		}
+	}
+}
