@@ -1,0 +1,60 @@
+using UnityEngine;
+using Xunit;
+
+public class GameTests
+{
+	public GameTests() => GameObject.scene.Clear();
+
+	static void Play(int frames, params string[] keys)
+	{
+		Input.held = new(keys);
+		for (int i = 0; i < frames; i++)
+			Engine.Frame(.1f);
+	}
+
+	static int Arrows() => GameObject.scene.Count(o => o.GetComponent<DestroyDirection>());
+
+	[Fact]
+	public void SplashHoldsArrowsUntilDismissed()
+	{
+		Program.Build();
+		Play(30);
+		Assert.Equal(0, Arrows());
+		Program.splash.disableSplash();
+		Play(45);
+		Assert.True(Program.splash.bgm.isPlaying);
+		Assert.Equal(2, Arrows());
+	}
+
+	[Fact]
+	public void PressingEachArrowWinsThenClickRestartsAndEscapeQuits()
+	{
+		Program.Build();
+		Play(1);
+		Program.splash.disableSplash();
+		for (int i = 0; i < 215 && !Program.players[0].winner.activeSelf; i++)
+			Play(1, GenerateDirection.isOverlapped ? new[] { "Horizontal1", "Vertical1", "-Horizontal1" }[(int)GenerateDirection.obj.transform.angle / 90] : "");
+		Assert.True(Program.players[0].winner.activeSelf);
+		var winner = Program.players[0].winner;
+		Play(1, "Mouse0");
+		Assert.DoesNotContain(winner, GameObject.scene);
+		Assert.Equal(0, Program.players[0].score.value);
+		Play(1, "Escape");
+		Assert.True(Application.quit);
+	}
+
+	[Fact]
+	public void TrialScriptsMoveAndLogOverlap()
+	{
+		var log = new StringWriter();
+		Console.SetOut(log);
+		var mover = new GameObject();
+		mover.AddComponent<TestMove>().playeNumber = 1;
+		mover.AddComponent<Collider2D>();
+		new GameObject().AddComponent<TestOverlap>();
+		Play(1);
+		Play(2, "Horizontal1", "-Vertical1");
+		Assert.Equal(new Vector3(2, -2, 0), mover.transform.position);
+		Assert.Equal("idle\ncollided\n", log.ToString());
+	}
+}
