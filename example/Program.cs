@@ -1,4 +1,4 @@
-// The host, standing in for Unity's player and editor scene: it builds the scene and runs a frame for each line of input.
+// The host, in place of Unity's player and scene: it builds the scene and runs a frame for each line of input.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -13,10 +13,9 @@ static class Program
 	static void Main()
 	{
 		SceneManager.LoadScene(0);
-		string line;
-		while (!Application.quit && (line = Console.ReadLine()) != null)
+		while (!Application.quit && Console.ReadLine() is { } line)
 		{
-			Input.held = new(line.Split(' ', StringSplitOptions.RemoveEmptyEntries));
+			Input.held = new(line.Split());
 			var press = Input.held.Contains("Mouse0") && splash.ui.activeSelf;
 			Engine.Frame(.1f);
 			if (press)
@@ -29,7 +28,7 @@ static class Program
 	{
 		var arrow = new GameObject();
 		GameObject.scene.Remove(arrow);
-		arrow.transform.position = new Vector3(0, 5, 0);
+		arrow.transform.position = new(0, 5, 0);
 		arrow.AddComponent<Collider2D>().radius = .5f;
 		arrow.AddComponent<DestroyDirection>();
 
@@ -51,19 +50,14 @@ static class Program
 		for (int i = 0; i < 2; i++)
 		{
 			var player = new GameObject();
-			players[i] = player.AddComponent<PlayerController>();
-			players[i].playerNumber = i + 1;
-			players[i].score = player.AddComponent<Slider>();
-			players[i].winner = Hidden();
-			players[i].restart = restart;
+			var p = players[i] = player.AddComponent<PlayerController>();
+			p.playerNumber = i + 1;
+			p.score = player.AddComponent<Slider>();
+			p.winner = Hidden();
+			p.restart = restart;
 			player.AddComponent<Animator>();
 		}
 	}
 
-	static GameObject Hidden()
-	{
-		var o = new GameObject();
-		o.SetActive(false);
-		return o;
-	}
+	static GameObject Hidden() => new() { activeSelf = false };
 }

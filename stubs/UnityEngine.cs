@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only what the game's scripts call, and Engine.Frame to run a frame.
+// A plain stand-in for Unity: only what the scripts call, and Engine.Frame to run a frame.
 using System.Reflection;
 
 namespace UnityEngine
@@ -7,19 +7,14 @@ namespace UnityEngine
 	{
 		internal float dies = float.PositiveInfinity;
 
-		public static implicit operator bool(Object o) => o is not null;
+		public static implicit operator bool(Object o) => o != null;
 		public static void Destroy(Object o, float t = 0) => o.dies = Math.Min(o.dies, Time.time + t);
 
 		public static T Instantiate<T>(T original) where T : Object
 		{
 			var copy = new GameObject();
-			copy.components = (original as GameObject).components.Select(c =>
-			{
-				var k = (Component)c.MemberwiseClone();
-				k.gameObject = copy;
-				return k;
-			}).ToList();
-			copy.transform = copy.GetComponent<Transform>();
+			copy.components = (original as GameObject).components.Select(c => (Component)c.MemberwiseClone()).ToList();
+			copy.components.ForEach(c => c.gameObject = copy);
 			return copy as T;
 		}
 	}
@@ -29,12 +24,12 @@ namespace UnityEngine
 		public static List<GameObject> scene = new();
 		internal List<Component> components = new();
 		public bool activeSelf = true;
-		public Transform transform;
+		public Transform transform => GetComponent<Transform>();
 
 		public GameObject()
 		{
 			scene.Add(this);
-			transform = AddComponent<Transform>();
+			AddComponent<Transform>();
 		}
 
 		public void SetActive(bool value) => activeSelf = value;
@@ -65,7 +60,7 @@ namespace UnityEngine
 		public Vector3 position;
 		public float angle;
 
-		public Quaternion rotation => new((float)Math.Sin(angle * Math.PI / 360));
+		public Quaternion rotation => new(MathF.Sin(angle * MathF.PI / 360));
 		public void Rotate(float x, float y, float z) => angle += z;
 	}
 
@@ -109,9 +104,10 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		public static HashSet<string> held = new();
+		public static HashSet<string> held = new(), before = new();
 
 		public static float GetAxis(string name) => held.Contains(name) ? 1 : held.Contains("-" + name) ? -1 : 0;
+		public static bool GetButtonDown(string name) => held.Except(before).Any(k => k.TrimStart('-') == name);
 		public static bool GetKeyDown(KeyCode key) => held.Contains(key.ToString());
 		public static bool GetMouseButton(int button) => held.Contains("Mouse" + button);
 	}
@@ -158,6 +154,7 @@ namespace UnityEngine
 			}
 			all.ForEach(c => Call(c, "Update"));
 			GameObject.scene.RemoveAll(o => o.dies <= Time.time);
+			Input.before = Input.held;
 		}
 
 		static void Call(Component c, string name) => c.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(c, null);

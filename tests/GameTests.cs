@@ -21,9 +21,10 @@ public class GameTests
 		Play(30);
 		Assert.Equal(0, Arrows());
 		Program.splash.disableSplash();
-		Play(45);
+		Play(45, "Horizontal1", "Vertical1", "-Horizontal2");
 		Assert.True(Program.splash.bgm.isPlaying);
 		Assert.Equal(2, Arrows());
+		Assert.Equal(0, Program.players.Sum(p => p.score.value));
 	}
 
 	[Fact]
@@ -32,9 +33,13 @@ public class GameTests
 		Program.Build();
 		Play(1);
 		Program.splash.disableSplash();
-		for (int i = 0; i < 215 && !Program.players[0].winner.activeSelf; i++)
-			Play(1, GenerateDirection.isOverlapped ? new[] { "Horizontal1", "Vertical1", "-Horizontal1" }[(int)GenerateDirection.obj.transform.angle / 90] : "");
-		Assert.True(Program.players[0].winner.activeSelf);
+		for (int i = 0; i < 230; i++)
+		{
+			var key = GenerateDirection.isOverlapped ? new[] { "Horizontal", "Vertical", "-Horizontal" }[(int)GenerateDirection.obj.transform.angle / 90] : "";
+			Play(1, key + 1, key + 2);
+		}
+		Assert.Equal(100, Program.players[0].score.value);
+		Assert.Equal(0, Program.players[1].score.value);
 		var winner = Program.players[0].winner;
 		Play(1, "Mouse0");
 		Assert.DoesNotContain(winner, GameObject.scene);

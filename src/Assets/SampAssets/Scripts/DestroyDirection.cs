@@ -5,7 +5,7 @@ public class DestroyDirection : MonoBehaviour
 {
 
 	public float destroyTime = 2.0f;
-	public float speed = 0.5f;
+	public float speed = 5.0f;
 
 	// Use this for initialization
 	void Start ()
@@ -22,6 +22,6 @@ public class DestroyDirection : MonoBehaviour
 
 	void MoveDirection(float speed)
 	{
-		transform.position = new Vector3(transform.position.x,transform.position.y - speed,transform.position.z);
+		transform.position = new Vector3(transform.position.x,transform.position.y - speed * Time.deltaTime,transform.position.z);
 	}
 }

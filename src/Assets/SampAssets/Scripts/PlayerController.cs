@@ -24,8 +24,8 @@ public class PlayerController : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		HorMove = Input.GetAxis("Horizontal" + playerNumber);
-		VerMove = Input.GetAxis("Vertical" + playerNumber);
+		HorMove = Input.GetButtonDown("Horizontal" + playerNumber) ? Input.GetAxis("Horizontal" + playerNumber) : 0;
+		VerMove = Input.GetButtonDown("Vertical" + playerNumber) ? Input.GetAxis("Vertical" + playerNumber) : 0;
 
 		if (HorMove > 0 && GenerateDirection.dir == "Right" && GenerateDirection.isOverlapped)
 		{
@@ -49,6 +49,7 @@ public class PlayerController : MonoBehaviour
 	{
 		GenerateDirection.woosh[0].Play();
 		Destroy(GenerateDirection.obj.gameObject);
+		GenerateDirection.isOverlapped = false;
 		score.value += 5;
 		if (score.value >= 100)
 		{
