@@ -20,7 +20,7 @@ public class GenerateDirection : MonoBehaviour
 
 	public static AudioSource[] woosh; 
 
-	private GameObject genratedDirection;
+	private GameObject generatedDirection;
 	// Use this for initialization
 
 
@@ -42,18 +42,18 @@ public class GenerateDirection : MonoBehaviour
 		{
 			random = UnityEngine.Random.Range(0, 3);
 
-			genratedDirection = Instantiate(directions);
+			generatedDirection = Instantiate(directions);
 
 			switch (UnityEngine.Random.Range(0, 3))
 			{
 				case 0:
-					genratedDirection.transform.Rotate(0, 0, 0);
+					generatedDirection.transform.Rotate(0, 0, 0);
 					break;
 				case 1:
-					genratedDirection.transform.Rotate(0, 0, 90);
+					generatedDirection.transform.Rotate(0, 0, 90);
 					break;
 				case 2:
-					genratedDirection.transform.Rotate(0, 0, 180);
+					generatedDirection.transform.Rotate(0, 0, 180);
 					break;
 			}
 			
