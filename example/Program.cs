@@ -1,4 +1,4 @@
-// The host, in place of Unity's player and scene: it builds the scene and runs a frame for each line of input.
+// The host, in place of Unity's player and scene: builds the scene and runs a frame for each line of input.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

@@ -54,7 +54,7 @@ public class GameTests
 		var log = new StringWriter();
 		Console.SetOut(log);
 		var mover = new GameObject();
-		mover.AddComponent<TestMove>().playeNumber = 1;
+		mover.AddComponent<TestMove>().playerNumber = 1;
 		mover.AddComponent<Collider2D>();
 		new GameObject().AddComponent<TestOverlap>();
 		Play(1);

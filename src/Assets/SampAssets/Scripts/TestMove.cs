@@ -3,7 +3,7 @@ using UnityEngine;
 public class TestMove : MonoBehaviour
 {
 
-	public int playeNumber;
+	public int playerNumber;
 	private float HorMove;
 	private float VerMove;
 	// Use this for initialization
@@ -13,8 +13,8 @@ public class TestMove : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-		HorMove = Input.GetAxis("Horizontal" + playeNumber);
-		VerMove = Input.GetAxis("Vertical" + playeNumber);
+		HorMove = Input.GetAxis("Horizontal" + playerNumber);
+		VerMove = Input.GetAxis("Vertical" + playerNumber);
 		
 		if(HorMove == 0)
 			Debug.Log("idle");
